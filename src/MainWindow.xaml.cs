@@ -109,7 +109,7 @@ namespace power
                 // The shutdown is scheduled 5 seconds out, and Process.Start does not wait for it.
                 // So the SetSuspendState call below is issued inside that window.
                 Process.Start("shutdown", "/s /t 5");
-                fileName = "%windir%\\system32\\rundll32.exe";
+                fileName = System.Environment.ExpandEnvironmentVariables("%windir%\\system32\\rundll32.exe");
                 parameters = "PowrProf.dll, SetSuspendState";
                 ProcessStartInfo startInfo = new ProcessStartInfo(fileName, parameters);
                 Process.Start(startInfo);
