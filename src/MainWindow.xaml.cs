@@ -1,11 +1,10 @@
 using System.Diagnostics;
-using System.Windows.Markup;
 namespace power
 {
     /// <summary>
     /// MainWindow.xaml에 대한 상호 작용 논리
     /// </summary>
-    public partial class MainWindow : System.Windows.Window, IComponentConnector
+    public partial class MainWindow : System.Windows.Window
     {
         [System.Runtime.InteropServices.DllImport("user32")]
         public static extern void LockWorkStation();
